@@ -45,7 +45,7 @@ public class respwan : MonoBehaviour
         executing = true;
         Debug.Log("fell into water");
 
-        yield return new WaitForSeconds(3);
+        yield return new WaitForSeconds(timedelay);
         // Integer Range excludes the maximum, so 4 positions give indices 0 to 3.
         randomnumber = Random.Range(0, positions.Length);
         Player.transform.position = positions[randomnumber];
